@@ -30,15 +30,6 @@ namespace Telmevan.EasiRealTime.Stubs
 		protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => throw new NotSupportedException();
 		protected override DbCommand CreateDbCommand() => new Command(this.connection.CreateCommand());
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				this.connection.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
 		private class Command : DbCommand
 		{
 			private static readonly Regex Brackets = new Regex(@"\[(\w+)\]");
@@ -61,13 +52,13 @@ namespace Telmevan.EasiRealTime.Stubs
 			}
 
 			public override int CommandTimeout { get => this.command.CommandTimeout; set => this.command.CommandTimeout = value; }
-			public override CommandType CommandType { get => this.command.CommandType; set => this.command.CommandType = value; }
+			public override CommandType CommandType { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
 			public override bool DesignTimeVisible { get; set; }
 			public override UpdateRowSource UpdatedRowSource { get; set; }
 			protected override DbConnection DbConnection { get; set; }
 			protected override DbParameterCollection DbParameterCollection => this.command.Parameters;
 			protected override DbTransaction DbTransaction { get; set; }
-			public override void Cancel() => this.command.Cancel();
+			public override void Cancel() => throw new NotSupportedException();
 			public override void Prepare() => throw new NotSupportedException();
 			protected override DbParameter CreateDbParameter() => this.command.CreateParameter();
 			protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => this.command.ExecuteReader(behavior);
